@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Renrabex.Core.Domain
+{
+    public class Configuration
+    {
+        public List<GeoJsonConfiguration> GeoJsonConfigurations { get; set; }
+    }
+}
