@@ -32,7 +32,7 @@ namespace Renrabex.Core.Domain
                 // ShapeType must be a class name in the NetTopologySuite geometry namespace, e.g.
                 // "Polygon". An unknown name gives null and never matches. Subclasses do not
                 // match, since the type must be equal.
-                Type t = Type.GetType(typeof(Geometry).Namespace + "." + ShapeType);
+                Type t = typeof(Geometry).Assembly.GetType(typeof(Geometry).Namespace + "." + ShapeType);
 
                 if( feature.Geometry.GetType() == t)
                 {
