@@ -115,18 +115,15 @@ namespace Renrabex.Core.Domain
             {
                 return style2?.Clone();
             }
-            if (style2 != null)
-            {
-                if (style2.bubblingMouseEvents != null)
-                {
-                    if (overwrite || style1.bubblingMouseEvents == null)
-                    {
-                        style1.bubblingMouseEvents = style2.bubblingMouseEvents;
-                    }
-                }
-            }
             // From here on style2 may be null; the null-conditional skips each property then and
             // style1 comes back as is.
+            if (style2?.bubblingMouseEvents != null)
+            {
+                if (overwrite || style1.bubblingMouseEvents == null)
+                {
+                    style1.bubblingMouseEvents = style2.bubblingMouseEvents;
+                }
+            }
             if (style2?.className != null)
             {
                 if (overwrite || style1.className == null)
@@ -157,14 +154,11 @@ namespace Renrabex.Core.Domain
             }
             // icon, iconShape, backgroundColor, borderColor and textColor are never merged; they
             // keep style1's values.
-            if (style2 != null)
+            if (style2?.fill != null)
             {
-                if (style2.fill != null)
+                if (overwrite || style1.fill == null)
                 {
-                    if (overwrite || style1.fill == null)
-                    {
-                        style1.fill = style2.fill;
-                    }
+                    style1.fill = style2.fill;
                 }
             }
             if (style2?.fillColor != null)
@@ -174,14 +168,11 @@ namespace Renrabex.Core.Domain
                     style1.fillColor = style2.fillColor;
                 }
             }
-            if (style2 != null)
+            if (style2?.fillOpacity != null)
             {
-                if (style2.fillOpacity != null)
+                if (overwrite || style1.fillOpacity == null)
                 {
-                    if (overwrite || style1.fillOpacity == null)
-                    {
-                        style1.fillOpacity = style2.fillOpacity;
-                    }
+                    style1.fillOpacity = style2.fillOpacity;
                 }
             }
             if (style2?.fillRule != null)
@@ -205,35 +196,26 @@ namespace Renrabex.Core.Domain
                     style1.lineJoin = style2.lineJoin;
                 }
             }
-            if (style2 != null)
+            if (style2?.opacity != null)
             {
-                if (style2.opacity != null)
+                if (overwrite || style1.opacity == null)
                 {
-                    if (overwrite || style1.opacity == null)
-                    {
-                        style1.opacity = style2.opacity;
-                    }
+                    style1.opacity = style2.opacity;
                 }
             }
-            if (style2 != null)
+            if (style2?.stroke != null)
             {
-                if (style2.stroke != null)
+                if (overwrite || style1.stroke == null)
                 {
-                    if (overwrite || style1.stroke == null)
-                    {
-                        style1.stroke = style2.stroke;
-                    }
+                    style1.stroke = style2.stroke;
                 }
             }
-            if (style2 != null)
+            // Example: style1.weight 1.5, style2.weight 2 gives 2 with overwrite, 1.5 without.
+            if (style2?.weight != null)
             {
-                // Example: style1.weight 1.5, style2.weight 2 gives 2 with overwrite, 1.5 without.
-                if (style2.weight != null)
+                if (overwrite || style1.weight == null)
                 {
-                    if (overwrite || style1.weight == null)
-                    {
-                        style1.weight = style2.weight;
-                    }
+                    style1.weight = style2.weight;
                 }
             }
 
